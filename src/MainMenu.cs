@@ -500,9 +500,11 @@ public class MainMenu : MonoBehaviour
     {
         // The panel must be active before the Find calls below, because GameObject.Find returns
         // only active objects. With the steps swapped, these fields stay null.
+        // The target text is looked up only while still null: Update may have hidden it since.
         SettingScreen.SetActive(false);
         OpponentsPanel.SetActive(true);
-        TextTeamGoalTarget = GameObject.Find("txtGoalTarget");
+        if (TextTeamGoalTarget == null)
+            TextTeamGoalTarget = GameObject.Find("txtGoalTarget");
         TextTotalGoals = GameObject.Find("txtTotalGoals");
         // PlayerPrefs.GetInt returns 0 when the key is absent, so a new device sees 0 goals and
         // only team 1, whose target is 0, is selectable.
@@ -548,7 +550,9 @@ public class MainMenu : MonoBehaviour
         SettingScreen.SetActive(false);
         BallPanel.SetActive(true);
         // As with the team panel, BallPanel is activated first so Find can see these objects.
-        TextBallGoalTarget = GameObject.Find("txtBallTarget");
+        // The target text found at the first opening is kept, as for the team panel.
+        if (TextBallGoalTarget == null)
+            TextBallGoalTarget = GameObject.Find("txtBallTarget");
         TextTotalGoals = GameObject.Find("txtTotalGoals");
         TotalGoals = PlayerPrefs.GetInt("TotalGoals");
         TextTotalGoals.GetComponent<Text>().text = "Goals: " + TotalGoals;

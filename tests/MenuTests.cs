@@ -159,6 +159,16 @@ public class MenuTests
     }
 
     [Fact]
+    public void ReopenedChoosersStillFollowNextAndLocks()
+    {
+        Open("Home");
+        Click("btnSetting", "btnOpponents", "btnBack", "btnOpponents", "btnTeamNext");
+        AssertChooser("Team", 2, "btnSelect", "txtGoalTarget", false);
+        Click("btnBack", "btnBall", "btnBack", "btnBall", "btnBallNext");
+        AssertChooser("Ball", 2, "btnSelectBall", "txtBallTarget", false);
+    }
+
+    [Fact]
     public void OnlyExactlyUnlockedHidesALock()
     {
         // Every other key holds "Unlocked", the rest "unlocked", then the other way round, so each lock shows
