@@ -393,7 +393,7 @@ public class MainMenu : MonoBehaviour
                 Ball8.SetActive(false);
                 Ball9.SetActive(false);
                 Ball10.SetActive(true);
-                UnlockBallTarget = 60;
+                UnlockBallTarget = 55;
                 TextBallGoalTarget.GetComponent<Text>().text = "You need " + UnlockBallTarget + " Goals \n to unlock this team";
             }
 

@@ -154,8 +154,11 @@ public class MenuTests
     public void BallsUnlockByGoals()
     {
         Choose("btnBall", "btnBallNext", "btnBallBack", "btnSelectBallCall", "Ball", "btnSelectBall", "txtBallTarget", "BallNumber", 8, 50);
-        Reach(50, "btnBall", "btnBallNext", 9);
-        AssertChooser("Ball", 9, "btnSelectBall", "txtBallTarget", true);
+        Reach(54, "btnBall", "btnBallNext", 10);
+        AssertChooser("Ball", 10, "btnSelectBall", "txtBallTarget", false);
+        Assert.Equal("You need 55 Goals \n to unlock this team", GameObject.Find("txtBallTarget").GetComponent<Text>().text);
+        Reach(55, "btnBall", "btnBallNext", 10);
+        AssertChooser("Ball", 10, "btnSelectBall", "txtBallTarget", true);
     }
 
     [Fact]
