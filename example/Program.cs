@@ -22,10 +22,10 @@ foreach (var argument in args)
 var behaviour = Scenes.Load("Home");
 Show("Home");
 string line;
-while ((line = Console.ReadLine()) != null)
+while ((line = Console.ReadLine()?.Trim()) != null)
 {
-    Scenes.Frame(behaviour, line.Trim());
-    Show(line.Trim());
+    Scenes.Frame(behaviour, line);
+    Show(line);
     if (Application.quitRequested)
     {
         Console.WriteLine("Quit asked for: the program ends.");
