@@ -37,6 +37,12 @@ public class MenuTests
 
     static bool Shown(string name) => GameObject.Find(name) != null;
 
+    static void AssertSwitched(string shown, string hidden)
+    {
+        Assert.True(Shown(shown));
+        Assert.False(Shown(hidden));
+    }
+
     static bool Locked(string name) => GameObject.Scene.Find(o => o.name == name).activeSelf;
 
     static void AssertChooser(string item, int shown, string button, string target, bool open)
@@ -56,9 +62,7 @@ public class MenuTests
     /// </summary>
     void Choose(string panel, string next, string back, string select, string item, string button, string target, string key, int open, int locked)
     {
-        PlayerPrefs.SetInt("TotalGoals", 45);
-        Open("Home");
-        Click("btnSetting", panel);
+        Reach(45, panel, next, 1);
         Assert.Equal("Goals: 45", GameObject.Find("txtTotalGoals").GetComponent<Text>().text);
         AssertChooser(item, 1, button, target, true);
         ClickTimes(next, open - 1);
@@ -91,20 +95,15 @@ public class MenuTests
     {
         Open("Home");
         Click("btnSetting");
-        Assert.True(Shown("SettingScreen"));
-        Assert.False(Shown("MainScreen"));
+        AssertSwitched("SettingScreen", "MainScreen");
         Click("btnBack");
-        Assert.True(Shown("MainScreen"));
-        Assert.False(Shown("SettingScreen"));
+        AssertSwitched("MainScreen", "SettingScreen");
         Click("Escape");
-        Assert.True(Shown("ExitScreen"));
-        Assert.False(Shown("MainScreen"));
+        AssertSwitched("ExitScreen", "MainScreen");
         Click("btnBack");
-        Assert.True(Shown("MainScreen"));
-        Assert.False(Shown("ExitScreen"));
+        AssertSwitched("MainScreen", "ExitScreen");
         Click("btnSetting", "btnOpponents", "btnBack");
-        Assert.True(Shown("SettingScreen"));
-        Assert.False(Shown("OpponentsPanel"));
+        AssertSwitched("SettingScreen", "OpponentsPanel");
         Assert.False(Shown("MainScreen"));
     }
 
