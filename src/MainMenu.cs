@@ -26,7 +26,7 @@ public class MainMenu : MonoBehaviour
 
     void Update()
     {
-        // Opens the exit prompt from any screen. Other open panels are not hidden here.
+        // Opens the exit prompt from any screen. Exit closes the selection panels; SettingScreen stays.
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             Exit();
@@ -456,12 +456,14 @@ public class MainMenu : MonoBehaviour
     }
 
     /// <summary>
-    /// Leaves SettingScreen and the selection panels in whatever state they are in. btnBack closes
-    /// ExitScreen and returns to MainScreen.
+    /// Closes the selection panels, so that btnBack does not reopen SettingScreen beside MainScreen,
+    /// and leaves SettingScreen as it is. btnBack closes ExitScreen and returns to MainScreen.
     /// </summary>
     public void Exit()
     {
         MainScreen.SetActive(false);
+        OpponentsPanel.SetActive(false);
+        BallPanel.SetActive(false);
         ExitScreen.SetActive(true);
     }
 

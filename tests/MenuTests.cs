@@ -105,6 +105,9 @@ public class MenuTests
         Click("btnSetting", "btnOpponents", "btnBack");
         AssertSwitched("SettingScreen", "OpponentsPanel");
         Assert.False(Shown("MainScreen"));
+        Click("btnOpponents", "Escape", "btnBack");
+        AssertSwitched("MainScreen", "SettingScreen");
+        Assert.False(Shown("OpponentsPanel"));
     }
 
     [Fact]
